@@ -1,0 +1,41 @@
+using C89;
+using Hello;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter, PopularizeView>
+{
+	private int tgcount = 0;
+	protected override void Execute(ViewEvent ve, object o)
+	{
+		switch (ve)
+		{
+			case ViewEvent.Game3:
+				OpenDownLoad((int) o);
+				break;
+		}
+	}
+
+	private void OpenDownLoad(int index)
+	{
+		switch (index)
+		{
+			case 0:  GameManager.OpenDownload("com.racing.car.city.traffic.obdelin");break;
+			case 1: GameManager.OpenDownload("com.moto.traffic.racer.obdelin");break;
+			case 2: GameManager.OpenDownload("com.moto.speed.city.racing.obdelin");break;
+				
+		}
+		
+	}
+
+	public override void ShowPanel()
+	{
+		// The counter is never reset, so only the first three calls show the panel.
+		tgcount += 1;
+		if (tgcount>3)
+		{
+			return;
+		}
+		base.ShowPanel();
+	}
+}

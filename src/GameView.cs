@@ -1,0 +1,5 @@
+using C89;
+
+public class GameView : View
+{
+}

@@ -1,0 +1,5 @@
+public class PlayerManager
+{
+	public static readonly PlayerManager Instance = new PlayerManager();
+	public int Star;
+}

@@ -1,0 +1,30 @@
+// Stand-in for the publisher's SDK: store pages open through the engine; leaderboards, achievements and the exit menu only log.
+using System;
+using UnityEngine;
+
+namespace Hello
+{
+	public static class GameManager
+	{
+		public static void OpenDownload(string package)
+		{
+			Application.OpenURL("market://details?id=" + package);
+		}
+
+		public static void ShowLeaderboardsRequested(int score, int board)
+		{
+			Debug.Log("leaderboard " + board + ": " + score);
+		}
+
+		public static void ShowAchievementsRequested(int star)
+		{
+			Debug.Log("achievements: " + star);
+		}
+
+		public static void ExitMenu(Action exit)
+		{
+			Debug.Log("exit menu");
+			exit();
+		}
+	}
+}

@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 public static class Program
 {
-	static readonly Dictionary<string, MonoBehaviour> presenters = new Dictionary<string, MonoBehaviour>();
+	static readonly Dictionary<string, MonoBehaviour> presenters = new();
 
 	static GameObject[] Row(string name)
 	{
@@ -36,8 +36,7 @@ public static class Program
 		new GameObject("GameMgr").AddComponent<GameMgr>().playerCarControll = new GameObject("Car").AddComponent<RCC_CarController>();
 		Panel<GameView, GameViewPresenter>();
 		var pause = Panel<PauseView, PauseViewPresenter>();
-		pause.Load = new GameObject("Load");
-		pause.Load.AddComponent<LoadIng>();
+		(pause.Load = new GameObject("Load")).AddComponent<LoadIng>();
 		pause.set = new GameObject("Set");
 		pause.soundOff = new GameObject("SoundOff");
 		pause.blurOn = new GameObject("BlurOn");
@@ -51,8 +50,7 @@ public static class Program
 
 	static object Value(string word)
 	{
-		if (word.Contains('.')) return float.Parse(word);
-		return bool.TryParse(word, out var b) ? b : int.Parse(word);
+		return word.Contains('.') ? float.Parse(word) : bool.TryParse(word, out var b) ? b : int.Parse(word);
 	}
 
 	public static void Main()

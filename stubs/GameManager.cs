@@ -1,4 +1,4 @@
-// Stand-in for the publisher's SDK: store pages open through the engine; leaderboards, achievements and the exit menu only log.
+// Stand-in for the publisher's SDK: store pages open through the engine; the rest logs and hands on.
 using System;
 using UnityEngine;
 

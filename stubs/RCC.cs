@@ -1,4 +1,4 @@
-// Stand-in for the Realistic Car Controller asset: the car camera and the car controller, only the members the game calls.
+// Stand-in for the Realistic Car Controller asset: the car camera and the car controller.
 using UnityEngine;
 
 public class RCC_Camera : MonoBehaviour

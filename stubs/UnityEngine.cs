@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members the game's scripts call, logging what a player would see or hear.
+// Stand-in for the Unity engine: the members the game calls, logging what a player would see or hear.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -125,16 +125,13 @@ namespace UnityEngine.SceneManagement
 
 	public static class SceneManager
 	{
-		static Scene active = new Scene { name = "Race" };
-
 		public static Scene GetActiveScene()
 		{
-			return active;
+			return new Scene { name = "Race" };
 		}
 
 		public static void LoadScene(string name)
 		{
-			active.name = name;
 			Debug.Log("scene " + name);
 		}
 	}
@@ -144,16 +141,9 @@ namespace UnityEngine.UI
 {
 	public class Slider : MonoBehaviour
 	{
-		float current;
-
 		public float value
 		{
-			get { return current; }
-			set
-			{
-				current = value;
-				Debug.Log(name + " at " + value);
-			}
+			set { Debug.Log(name + " at " + value); }
 		}
 	}
 }

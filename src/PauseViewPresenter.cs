@@ -26,7 +26,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 				// Time scale carries over into the next scene, so it is reset before leaving, or
 				// the loaded scene would start frozen.
 				Time.timeScale = 1;
-				audios = Object.FindObjectsOfType<AudioSource>() as AudioSource[];
+				audios = Object.FindObjectsOfType<AudioSource>();
 				for (int i = 0; i < audios.Length; i++) audios[i].enabled = true;
 				audios = null;
 				// This runs after every source is re-enabled, so the engine sound stays off during
@@ -54,15 +54,13 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 			}
 				break;
 			case ViewEvent.CameraChange:
-				var ci = (int) o;
-				SetManager.Instance.CameraType= ci;
+				SetManager.Instance.CameraType = (int) o;
 				SetCamera();
 				ViewComponent.CameraControllPos(SetManager.Instance.CameraType,
 					SetManager.Instance.ControlType);
 				break;
 			case ViewEvent.ControlChange:
-				var ti = (int) o;
-				SetManager.Instance.ControlType= ti;
+				SetManager.Instance.ControlType = (int) o;
 				SetController();
 				ViewComponent.CameraControllPos(SetManager.Instance.CameraType,
 					SetManager.Instance.ControlType);
@@ -72,12 +70,10 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 				ViewComponent.CameraControllPos(SetManager.Instance.CameraType, SetManager.Instance.ControlType);
 				break;
 			case ViewEvent.SoundVolueChange:
-				var soundVolue = (float) o;
-				SetManager.Instance.SoundVolume= soundVolue;
+				SetManager.Instance.SoundVolume = (float) o;
 				break;
 			case ViewEvent.MusicVolueChange:
-				var musicVolue = (float) o;
-				SetManager.Instance.MusicVolume= musicVolue;
+				SetManager.Instance.MusicVolume = (float) o;
 				break;
 			case ViewEvent.Game1:  GameManager.OpenDownload("com.racing.car.city.traffic.obdelin"); break;
 			case ViewEvent.Game2: GameManager.OpenDownload("com.moto.traffic.racer.obdelin"); break;
@@ -209,7 +205,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 		SoundManager.Instance.BGMVolume= SetManager.Instance.MusicVolume;
 
 		GameMgr.Instance.playerCarControll.engineSoundOn.enabled = true;
-		audios = Object.FindObjectsOfType<AudioSource>() as AudioSource[];
+		audios = Object.FindObjectsOfType<AudioSource>();
 		for (int i = 0; i < audios.Length; i++)
 		{
 			audios[i].enabled = true;

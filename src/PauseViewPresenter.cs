@@ -22,7 +22,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 		switch (ve)
 		{
 			case ViewEvent.LoadScene:
-				var b = (bool)o;
+				var toGarage = (bool)o;
 				// Time scale carries over into the next scene, so it is reset before leaving, or
 				// the loaded scene would start frozen.
 				Time.timeScale = 1;
@@ -32,7 +32,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 				// This runs after every source is re-enabled, so the engine sound stays off during
 				// the transition.
 				GameMgr.Instance.playerCarControll.engineSoundOn.enabled = false;
-				LoadScene(b);
+				LoadScene(toGarage);
 				break;
 			case ViewEvent.Resume:
 				ResumeGame();
@@ -88,10 +88,10 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 		// The click plays for every event, including ones no case handles.
 		SoundManager.Instance.PlayAudio("click");
 	}
-	private void LoadScene(bool b)
+	private void LoadScene(bool toGarage)
 	{
 		// True goes to the Garage after ExitMenu. False shows an interstitial and then calls Load.
-		if (b)
+		if (toGarage)
 		{
 			
 			GameManager.ExitMenu(() => { SceneManager.LoadScene("Garage");
@@ -159,9 +159,9 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 		
 	}
 
-	void SetController(int ty)
+	void SetController(int type)
 	{
-		InputSystem.inputSystem.SwitchController(ty);
+		InputSystem.inputSystem.SwitchController(type);
 	}
 	void SetTiltController()
 	{

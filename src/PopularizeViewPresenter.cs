@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter, PopularizeView>
 {
-	private int tgcount = 0;
+	private int showCount = 0;
 	protected override void Execute(ViewEvent ve, object o)
 	{
 		switch (ve)
@@ -31,8 +31,8 @@ public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter
 	public override void ShowPanel()
 	{
 		// The counter is never reset, so only the first three calls show the panel.
-		tgcount += 1;
-		if (tgcount>3)
+		showCount += 1;
+		if (showCount>3)
 		{
 			return;
 		}

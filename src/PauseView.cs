@@ -13,7 +13,7 @@ public class PauseView : View
 		soundOff.SetActive(!on);
 	}
 
-	public void UpdateBulr(bool on)
+	public void UpdateBlur(bool on)
 	{
 		blurOn.SetActive(on);
 	}

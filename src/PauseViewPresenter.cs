@@ -49,7 +49,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 			{
 				
 				SetManager.Instance.Blur= !SetManager.Instance.Blur;
-				ViewComponent.UpdateBulr(SetManager.Instance.Blur);
+				ViewComponent.UpdateBlur(SetManager.Instance.Blur);
 				
 			}
 				break;
@@ -155,7 +155,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 	{
 		
 		ViewComponent.UpdateSound(!SetManager.Instance.SoundMute);
-		ViewComponent.UpdateBulr(SetManager.Instance.Blur);
+		ViewComponent.UpdateBlur(SetManager.Instance.Blur);
 		
 	}
 

@@ -11,12 +11,12 @@ public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter
 		switch (ve)
 		{
 			case ViewEvent.Game3:
-				OpenDownLoad((int) o);
+				OpenDownload((int) o);
 				break;
 		}
 	}
 
-	private void OpenDownLoad(int index)
+	private void OpenDownload(int index)
 	{
 		switch (index)
 		{
